@@ -235,7 +235,7 @@ namespace FreeCDRipper {
 				v.SubItems[4].Text = "Converting...";
 				Application.DoEvents();
 				flag = 1;
-				int t = Convert.ToInt32(v.SubItems[0].Text);
+				int t = trackId[v.Index];
 				string tn = string.Empty;
 				m_Ripping = true;
 				try {
