@@ -31,6 +31,8 @@ namespace FreeCDRipper.Tests {
 			Assert.Equal(DateTime.Now.Year.ToString(), Window.Get<TextBox>(form, "txtYear").Text);
 			Assert.NotNull(Window.Get<PictureBox>(form, "pbPlay").Image);
 			Assert.NotNull(form.Icon);
+			Environment.SetEnvironmentVariable("USERPROFILE", "/home/user");
+			Assert.Equal("/home/user\\Music", Window.Get<TextBox>(window.Start(""), "txtOutDir").Text);
 		}
 
 		[Fact]

@@ -83,18 +83,20 @@ namespace FreeCDRipper.Tests {
 					if (!(f is MainForm) && f.Visible)
 						top = f;
 				}
-				FieldInfo text = top == null ? null : top.GetType().GetField("msgbox_text", Private);
+				if (top == null)
+					return;
+				FieldInfo text = top.GetType().GetField("msgbox_text", Private);
 				if (text != null) {
 					messages.Add((string)text.GetValue(top));
 					top.DialogResult = DialogResult.OK;
-				} else if (top != null && top.Text == "Open") {
+				} else if (top.Text == "Open") {
 					Control name = Find(top, "ComboBox", null);
 					Button open = (Button)Find(top, "Button", "Open");
 					name.Text = "/";
 					open.PerformClick();
 					name.Text = next.Dequeue();
 					open.PerformClick();
-				} else if (top != null) {
+				} else {
 					Control tree = Find(top, "FolderBrowserTreeView", null);
 					object dialog = tree.GetType().GetField("parentDialog", Private).GetValue(tree);
 					dialog.GetType().GetField("selectedPath", Private).SetValue(dialog, next.Dequeue());
