@@ -100,12 +100,15 @@ namespace FreeCDRipper.Tests {
 			Window.Get<CheckBox>(form, "cbChkAll").Checked = true;
 			Assert.Equal(new[] { "Selected file(s) are successfully converted" }, Window.Answer(() => Window.Get<Button>(form, "btnRip").PerformClick()));
 			string name = Path.GetFileNameWithoutExtension(later);
-			Assert.Equal(new[] { Path.Combine(window.Folder, name + ".mp3"), Path.Combine(window.Folder, "Config.xml") }, Directory.GetFiles(window.Folder));
+			string[] files = Directory.GetFiles(window.Folder);
+			Array.Sort(files, StringComparer.Ordinal);
+			Assert.Equal(new[] { Path.Combine(window.Folder, "Config.xml"), Path.Combine(window.Folder, name + ".mp3") }, files);
 			Assert.Equal("Converted", Rows(form).Items[0].SubItems[4].Text);
 			using (TagLib.File mp3 = TagLib.File.Create(Path.Combine(window.Folder, name + ".mp3"))) {
 				TagLib.Tag tag = mp3.GetTag(TagLib.TagTypes.Id3v1);
 				Assert.Equal(new[] { "Album", "Artist", name, "Jazz", "1999" }, new[] { tag.Album, tag.FirstPerformer, tag.Title, tag.FirstGenre, tag.Year.ToString() });
-				Assert.InRange(mp3.Properties.Duration.TotalSeconds, (new FileInfo(later).Length - 44) / 176400.0 - 0.1, (new FileInfo(later).Length - 44) / 176400.0 + 0.1);
+				double seconds = (new FileInfo(later).Length - 44) / 176400.0;
+				Assert.InRange(mp3.Properties.Duration.TotalSeconds, seconds - 0.1, seconds + 0.1);
 			}
 		}
 
