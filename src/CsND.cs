@@ -500,7 +500,10 @@ namespace FreeCDRipper {
 		}
 
 		private void paHome_Click(object sender, EventArgs e) {
-			Process.Start("http://www.audiotools.example");
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", "http://www.audiotools.example");
+			else
+				Process.Start("http://www.audiotools.example");
 		}
 
 		private void convert(string fileName, int format) {
@@ -579,7 +582,7 @@ namespace FreeCDRipper {
 		}
 
 		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-			System.Diagnostics.Process.Start("http://www.audiotools.example");
+			paHome_Click(sender, e);
 		}
 
 		private void MainForm_SizeChanged(object sender, EventArgs e) {

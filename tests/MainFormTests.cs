@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using DeviceController;
 using Xunit;
@@ -148,6 +150,21 @@ namespace FreeCDRipper.Tests {
 			Window.Click(form, "laStop");
 			Assert.Equal(DeviceStatus.Stopped, Window.Get<CDDevice>(form, "CDAudioObject").Status);
 			Assert.Equal("Play", Window.Get<Label>(form, "laPlay").Text);
+		}
+
+		[Fact]
+		public void HomeAndTheLinkHandTheSiteToTheBrowser() {
+			string browser = Path.Combine(window.Folder, "browser"), visits = Path.Combine(window.Folder, "visits");
+			File.WriteAllText(browser, "#!/bin/sh\necho \"$@\" >> " + visits + "\n");
+			Process.Start("chmod", "+x " + browser).WaitForExit();
+			Environment.SetEnvironmentVariable("BROWSER", browser);
+			MainForm form = window.Start(window.Folder);
+			Window.Click(form, "paHome");
+			LinkLabel link = Window.Get<LinkLabel>(form, "linkLabel1");
+			Window.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+			for (int i = 0; i < 50 && (!File.Exists(visits) || File.ReadAllLines(visits).Length < 2); i++)
+				Thread.Sleep(100);
+			Assert.Equal(new[] { "http://www.audiotools.example", "http://www.audiotools.example" }, File.ReadAllLines(visits));
 		}
 	}
 }
