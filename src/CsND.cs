@@ -234,9 +234,11 @@ namespace FreeCDRipper {
 			foreach (ListViewItem v in collection) {
 				v.SubItems[4].Text = "Converting...";
 				Application.DoEvents();
-				flag = 1;
+				if (flag == 0)
+					flag = 1;
 				int t = trackId[v.Index];
 				string tn = string.Empty;
+				bool converted = false;
 				m_Ripping = true;
 				try {
 					m_Drive.LockCD();
@@ -267,8 +269,10 @@ namespace FreeCDRipper {
 									new CdReadProgressEventHandler(CdReadProgress)) > 0) {
 									TimeSpan ts = DateTime.Now - now;
 									double v1 = m_Drive.TrackSize(t) / ts.TotalSeconds / wfmt.nAvgBytesPerSec;
+									converted = true;
 								} else {
 									m_Writer.Close();
+									m_Writer = null;
 									strm.Close();
 								}
 								if (m_CancelRipping) {
@@ -276,21 +280,22 @@ namespace FreeCDRipper {
 									Close();
 								}
 							} finally {
-								m_Writer.Close();
+								if (m_Writer != null)
+									m_Writer.Close();
 								m_Writer = null;
 							}
 						}
 					} finally {
 						m_Drive.UnLockCD();
 					}
+				} catch (Exception ex) {
+					MessageBox.Show("An exception has ocurred with the following message - " + ex.Message);
 				} finally {
 					m_Ripping = false;
 				}
-				if (cmbFormat.Text == "MP3") {
-					WAVtoMP3(tn);
+				if (converted && cmbFormat.Text == "MP3" && (converted = WAVtoMP3(tn))) {
 					File.Delete(tn);
-				} else if (cmbFormat.Text == "WMA") {
-					convert(tn, 1);
+				} else if (converted && cmbFormat.Text == "WMA" && (converted = convert(tn, 1))) {
 					File.Delete(tn);
 					progressBar1.Value = 0;
 					lblPro.Text = "Compression Progress";
@@ -302,8 +307,7 @@ namespace FreeCDRipper {
 						laProgress.Text = progressBar1.Value.ToString() + " %";
 						Application.DoEvents();
 					}
-				} else if (cmbFormat.Text == "AAC") {
-					convert(tn, 0);
+				} else if (converted && cmbFormat.Text == "AAC" && (converted = convert(tn, 0))) {
 					File.Delete(tn);
 					progressBar1.Value = 0;
 					lblPro.Text = "Compression Progress";
@@ -315,8 +319,7 @@ namespace FreeCDRipper {
 						laProgress.Text = progressBar1.Value.ToString() + " %";
 						Application.DoEvents();
 					}
-				} else if (cmbFormat.Text == "AC3") {
-					convert(tn, 2);
+				} else if (converted && cmbFormat.Text == "AC3" && (converted = convert(tn, 2))) {
 					File.Delete(tn);
 					progressBar1.Value = 0;
 					lblPro.Text = "Compression Progress";
@@ -329,7 +332,9 @@ namespace FreeCDRipper {
 						Application.DoEvents();
 					}
 				}
-				v.SubItems[4].Text = "Converted";
+				v.SubItems[4].Text = converted ? "Converted" : "Waiting";
+				if (!converted)
+					flag = 2;
 				progressBar1.Value = 0;
 				lblPro.Text = "Conversion Progress";
 				laProgress.Text = "0%";
@@ -358,7 +363,7 @@ namespace FreeCDRipper {
 
 		Yeti.MMedia.Mp3.Mp3WriterConfig m_Config = null;
 
-		private void WAVtoMP3(string fileName) {
+		private bool WAVtoMP3(string fileName) {
 			try {
 				using (WaveLib.WaveStream source = new WaveLib.WaveStream(fileName)) {
 					m_Config = new Mp3WriterConfig(source.Format);
@@ -402,12 +407,14 @@ namespace FreeCDRipper {
 						}
 						string[] name = fileName.Split('/', '\\');
 						setTags(fn, name[name.Length - 1]);
+						return true;
 					}
 				} finally {
 					Application.DoEvents();
 				}
 			} catch (Exception e) {
 				MessageBox.Show("An exception has ocurred with the following message - " + e.Message);
+				return false;
 			}
 		}
 
@@ -506,7 +513,7 @@ namespace FreeCDRipper {
 				Process.Start("http://www.audiotools.example");
 		}
 
-		private void convert(string fileName, int format) {
+		private bool convert(string fileName, int format) {
 			try {
 				string tempAC3fileName = string.Empty;
 				string outFileName = string.Empty;
@@ -536,8 +543,10 @@ namespace FreeCDRipper {
 				vModel.Dispose();
 				if (format == 2)
 					File.Move(tempAC3fileName, outFileName);
+				return true;
 			} catch {
 				MessageBox.Show("Some problem has occured during conversion");
+				return false;
 			}
 		}
 

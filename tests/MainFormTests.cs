@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -115,15 +114,27 @@ namespace FreeCDRipper.Tests {
 		}
 
 		[Fact]
-		public void ConvertReportsNothingCheckedAndABadYear() {
-			window.Track("Track01.cda", 500);
-			MainForm form = StartWithTracks("/Track01.cda");
+		public void ConvertReportsNothingCheckedAnEmptyOrMissingTrackABadYearAndAFailedEncoding() {
+			window.Track("Track01.cda", 0);
+			window.Track("Track02.cda", 500);
+			MainForm form = StartWithTracks("/Track01.cda", "/Track02.cda");
+			ListView rows = Rows(form);
 			Button convert = Window.Get<Button>(form, "btnRip");
 			Assert.Equal(new[] { "Please select file(s) to convert" }, Window.Answer(() => convert.PerformClick()));
+			Window.Get<CheckBox>(form, "cbChkAll").Checked = true;
+			Assert.Empty(Window.Answer(() => convert.PerformClick()));
+			Assert.Equal(new[] { "Waiting", "Converted" }, new[] { rows.Items[0].SubItems[4].Text, rows.Items[1].SubItems[4].Text });
+			rows.Items[0].Checked = false;
 			Window.Get<TextBox>(form, "txtYear").Text = "soon";
-			Rows(form).Items[0].Checked = true;
-			List<string> messages = Window.Answer(() => convert.PerformClick());
-			Assert.StartsWith("An exception has ocurred with the following message - ", messages[0]);
+			Assert.StartsWith("An exception has ocurred with the following message - ", Assert.Single(Window.Answer(() => convert.PerformClick())));
+			Window.Get<TextBox>(form, "txtYear").Text = "1999";
+			Window.Get<Label>(form, "cmbFormat").Text = "WMA";
+			Assert.Equal(new[] { "Some problem has occured during conversion" }, Window.Answer(() => convert.PerformClick()));
+			Assert.Equal("Waiting", rows.Items[1].SubItems[4].Text);
+			Assert.True(File.Exists(Path.Combine(window.Folder, "Track02")));
+			File.Delete("/Track02.cda");
+			Assert.StartsWith("An exception has ocurred with the following message - ", Assert.Single(Window.Answer(() => convert.PerformClick())));
+			Assert.Equal("Waiting", rows.Items[1].SubItems[4].Text);
 		}
 
 		[Fact]
