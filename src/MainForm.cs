@@ -27,12 +27,12 @@ namespace FreeCDRipper {
 		List<string> filenameList = new List<string>();
 		List<int> trackId = new List<int>();
 		private Panel panel1;
-		private Panel paEject;
-		private PictureBox pbEject;
-		private Label laEject;
-		private Panel paLoad;
-		private Label laLoad;
-		private PictureBox pbLoad;
+		private Panel paAdd;
+		private PictureBox pbAdd;
+		private Label laAdd;
+		private Panel paRemove;
+		private Label laRemove;
+		private PictureBox pbRemove;
 		private Label label2;
 		private TextBox txtAlbum;
 		private TextBox txtArtist;
@@ -85,24 +85,24 @@ namespace FreeCDRipper {
 			InitializeComponent();
 		}
 
-		private void paEject_MouseEnter(object sender, EventArgs e) {
-			paEject.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-			this.pbEject.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+		private void paAdd_MouseEnter(object sender, EventArgs e) {
+			paAdd.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+			this.pbAdd.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
 		}
 
-		private void paEject_MouseLeave(object sender, EventArgs e) {
-			paEject.BackColor = System.Drawing.SystemColors.Window;
-			this.pbEject.BackColor = System.Drawing.SystemColors.Window;
+		private void paAdd_MouseLeave(object sender, EventArgs e) {
+			paAdd.BackColor = System.Drawing.SystemColors.Window;
+			this.pbAdd.BackColor = System.Drawing.SystemColors.Window;
 		}
 
-		private void paLoad_MouseEnter(object sender, EventArgs e) {
-			paLoad.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-			this.pbLoad.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+		private void paRemove_MouseEnter(object sender, EventArgs e) {
+			paRemove.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+			this.pbRemove.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
 		}
 
-		private void paLoad_MouseLeave(object sender, EventArgs e) {
-			paLoad.BackColor = System.Drawing.SystemColors.Window;
-			this.pbLoad.BackColor = System.Drawing.SystemColors.Window;
+		private void paRemove_MouseLeave(object sender, EventArgs e) {
+			paRemove.BackColor = System.Drawing.SystemColors.Window;
+			this.pbRemove.BackColor = System.Drawing.SystemColors.Window;
 		}
 
 		private void MainForm_Load(object sender, EventArgs e) {
@@ -120,12 +120,12 @@ namespace FreeCDRipper {
 
 			ToolTip tt = new ToolTip();
 			tt.SetToolTip(btnRip, "Convert Selected Tracks to desired Audio format");
-			tt.SetToolTip(paEject, "Add audio file(s) from CD/DVD");
-			tt.SetToolTip(pbEject, "Add audio file(s) from CD/DVD");
-			tt.SetToolTip(laEject, "Add audio file(s) from CD/DVD");
-			tt.SetToolTip(paLoad, "Remove Tracks from List");
-			tt.SetToolTip(pbLoad, "Remove Tracks from List");
-			tt.SetToolTip(laLoad, "Remove Tracks from List");
+			tt.SetToolTip(paAdd, "Add audio file(s) from CD/DVD");
+			tt.SetToolTip(pbAdd, "Add audio file(s) from CD/DVD");
+			tt.SetToolTip(laAdd, "Add audio file(s) from CD/DVD");
+			tt.SetToolTip(paRemove, "Remove Tracks from List");
+			tt.SetToolTip(pbRemove, "Remove Tracks from List");
+			tt.SetToolTip(laRemove, "Remove Tracks from List");
 			tt.SetToolTip(cbChkAll, "Select/Unselect All Tracks");
 			tt.SetToolTip(btnChange, "Change the Output Directory");
 			tt.SetToolTip(progressBar1, "Progress Bar");
@@ -144,7 +144,7 @@ namespace FreeCDRipper {
 			CDAudioObject.ChangeDrive(0);
 		}
 
-		private void paEject_Click(object sender, EventArgs e) {
+		private void paAdd_Click(object sender, EventArgs e) {
 			stop();
 			CDAudioObject.Closing();
 			OpenFileDialog ofd = new OpenFileDialog();
@@ -566,7 +566,7 @@ namespace FreeCDRipper {
 			Environment.Exit(Environment.ExitCode);
 		}
 
-		private void paLoad_Click(object sender, EventArgs e) {
+		private void paRemove_Click(object sender, EventArgs e) {
 			ListView.CheckedListViewItemCollection collection = listViewTracks.CheckedItems;
 			stop();
 			int ncount = collection.Count;
@@ -630,12 +630,12 @@ namespace FreeCDRipper {
 			this.paPlay = new System.Windows.Forms.Panel();
 			this.laPlay = new System.Windows.Forms.Label();
 			this.pbPlay = new System.Windows.Forms.PictureBox();
-			this.paLoad = new System.Windows.Forms.Panel();
-			this.laLoad = new System.Windows.Forms.Label();
-			this.pbLoad = new System.Windows.Forms.PictureBox();
-			this.paEject = new System.Windows.Forms.Panel();
-			this.laEject = new System.Windows.Forms.Label();
-			this.pbEject = new System.Windows.Forms.PictureBox();
+			this.paRemove = new System.Windows.Forms.Panel();
+			this.laRemove = new System.Windows.Forms.Label();
+			this.pbRemove = new System.Windows.Forms.PictureBox();
+			this.paAdd = new System.Windows.Forms.Panel();
+			this.laAdd = new System.Windows.Forms.Label();
+			this.pbAdd = new System.Windows.Forms.PictureBox();
 			this.cmbGenre = new System.Windows.Forms.ComboBox();
 			this.txtYear = new System.Windows.Forms.TextBox();
 			this.label4 = new System.Windows.Forms.Label();
@@ -674,10 +674,10 @@ namespace FreeCDRipper {
 			((System.ComponentModel.ISupportInitialize)(this.pbStop)).BeginInit();
 			this.paPlay.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pbPlay)).BeginInit();
-			this.paLoad.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.pbLoad)).BeginInit();
-			this.paEject.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.pbEject)).BeginInit();
+			this.paRemove.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pbRemove)).BeginInit();
+			this.paAdd.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pbAdd)).BeginInit();
 			this.groupBox3.SuspendLayout();
 			this.panel3.SuspendLayout();
 			this.groupBox4.SuspendLayout();
@@ -694,8 +694,8 @@ namespace FreeCDRipper {
 			this.panel1.Controls.Add(this.paStop);
 			this.panel1.Controls.Add(this.groupBox1);
 			this.panel1.Controls.Add(this.paPlay);
-			this.panel1.Controls.Add(this.paLoad);
-			this.panel1.Controls.Add(this.paEject);
+			this.panel1.Controls.Add(this.paRemove);
+			this.panel1.Controls.Add(this.paAdd);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panel1.Location = new System.Drawing.Point(0, 0);
 			this.panel1.Name = "panel1";
@@ -871,81 +871,81 @@ namespace FreeCDRipper {
 			this.pbPlay.MouseEnter += new System.EventHandler(this.paPlay_MouseEnter);
 			this.pbPlay.MouseLeave += new System.EventHandler(this.paPlay_MouseLeave);
 			// 
-			// paLoad
+			// paRemove
 			// 
-			this.paLoad.BackColor = System.Drawing.SystemColors.Window;
-			this.paLoad.Controls.Add(this.laLoad);
-			this.paLoad.Controls.Add(this.pbLoad);
-			this.paLoad.Location = new System.Drawing.Point(82, 6);
-			this.paLoad.Name = "paLoad";
-			this.paLoad.Size = new System.Drawing.Size(75, 60);
-			this.paLoad.TabIndex = 2;
-			this.paLoad.Click += new System.EventHandler(this.paLoad_Click);
-			this.paLoad.MouseEnter += new System.EventHandler(this.paLoad_MouseEnter);
-			this.paLoad.MouseLeave += new System.EventHandler(this.paLoad_MouseLeave);
+			this.paRemove.BackColor = System.Drawing.SystemColors.Window;
+			this.paRemove.Controls.Add(this.laRemove);
+			this.paRemove.Controls.Add(this.pbRemove);
+			this.paRemove.Location = new System.Drawing.Point(82, 6);
+			this.paRemove.Name = "paRemove";
+			this.paRemove.Size = new System.Drawing.Size(75, 60);
+			this.paRemove.TabIndex = 2;
+			this.paRemove.Click += new System.EventHandler(this.paRemove_Click);
+			this.paRemove.MouseEnter += new System.EventHandler(this.paRemove_MouseEnter);
+			this.paRemove.MouseLeave += new System.EventHandler(this.paRemove_MouseLeave);
 			// 
-			// laLoad
+			// laRemove
 			// 
-			this.laLoad.AutoSize = true;
-			this.laLoad.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F);
-			this.laLoad.Location = new System.Drawing.Point(8, 40);
-			this.laLoad.Name = "laLoad";
-			this.laLoad.Size = new System.Drawing.Size(60, 17);
-			this.laLoad.TabIndex = 1;
-			this.laLoad.Text = "Remove";
-			this.laLoad.Click += new System.EventHandler(this.paLoad_Click);
-			this.laLoad.MouseEnter += new System.EventHandler(this.paLoad_MouseEnter);
-			this.laLoad.MouseLeave += new System.EventHandler(this.paLoad_MouseLeave);
+			this.laRemove.AutoSize = true;
+			this.laRemove.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F);
+			this.laRemove.Location = new System.Drawing.Point(8, 40);
+			this.laRemove.Name = "laRemove";
+			this.laRemove.Size = new System.Drawing.Size(60, 17);
+			this.laRemove.TabIndex = 1;
+			this.laRemove.Text = "Remove";
+			this.laRemove.Click += new System.EventHandler(this.paRemove_Click);
+			this.laRemove.MouseEnter += new System.EventHandler(this.paRemove_MouseEnter);
+			this.laRemove.MouseLeave += new System.EventHandler(this.paRemove_MouseLeave);
 			// 
-			// pbLoad
+			// pbRemove
 			// 
-			this.pbLoad.Image = FreeCDRipper.Properties.Resources.Remove;
-			this.pbLoad.Location = new System.Drawing.Point(21, 7);
-			this.pbLoad.Name = "pbLoad";
-			this.pbLoad.Size = new System.Drawing.Size(32, 32);
-			this.pbLoad.TabIndex = 0;
-			this.pbLoad.TabStop = false;
-			this.pbLoad.Click += new System.EventHandler(this.paLoad_Click);
-			this.pbLoad.MouseEnter += new System.EventHandler(this.paLoad_MouseEnter);
-			this.pbLoad.MouseLeave += new System.EventHandler(this.paLoad_MouseLeave);
+			this.pbRemove.Image = FreeCDRipper.Properties.Resources.Remove;
+			this.pbRemove.Location = new System.Drawing.Point(21, 7);
+			this.pbRemove.Name = "pbRemove";
+			this.pbRemove.Size = new System.Drawing.Size(32, 32);
+			this.pbRemove.TabIndex = 0;
+			this.pbRemove.TabStop = false;
+			this.pbRemove.Click += new System.EventHandler(this.paRemove_Click);
+			this.pbRemove.MouseEnter += new System.EventHandler(this.paRemove_MouseEnter);
+			this.pbRemove.MouseLeave += new System.EventHandler(this.paRemove_MouseLeave);
 			// 
-			// paEject
+			// paAdd
 			// 
-			this.paEject.BackColor = System.Drawing.SystemColors.Window;
-			this.paEject.Controls.Add(this.laEject);
-			this.paEject.Controls.Add(this.pbEject);
-			this.paEject.Location = new System.Drawing.Point(7, 6);
-			this.paEject.Name = "paEject";
-			this.paEject.Size = new System.Drawing.Size(75, 60);
-			this.paEject.TabIndex = 0;
-			this.paEject.Click += new System.EventHandler(this.paEject_Click);
-			this.paEject.MouseEnter += new System.EventHandler(this.paEject_MouseEnter);
-			this.paEject.MouseLeave += new System.EventHandler(this.paEject_MouseLeave);
+			this.paAdd.BackColor = System.Drawing.SystemColors.Window;
+			this.paAdd.Controls.Add(this.laAdd);
+			this.paAdd.Controls.Add(this.pbAdd);
+			this.paAdd.Location = new System.Drawing.Point(7, 6);
+			this.paAdd.Name = "paAdd";
+			this.paAdd.Size = new System.Drawing.Size(75, 60);
+			this.paAdd.TabIndex = 0;
+			this.paAdd.Click += new System.EventHandler(this.paAdd_Click);
+			this.paAdd.MouseEnter += new System.EventHandler(this.paAdd_MouseEnter);
+			this.paAdd.MouseLeave += new System.EventHandler(this.paAdd_MouseLeave);
 			// 
-			// laEject
+			// laAdd
 			// 
-			this.laEject.AutoSize = true;
-			this.laEject.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F);
-			this.laEject.Location = new System.Drawing.Point(4, 40);
-			this.laEject.Name = "laEject";
-			this.laEject.Size = new System.Drawing.Size(65, 17);
-			this.laEject.TabIndex = 1;
-			this.laEject.Text = "Add CDA";
-			this.laEject.Click += new System.EventHandler(this.paEject_Click);
-			this.laEject.MouseEnter += new System.EventHandler(this.paEject_MouseEnter);
-			this.laEject.MouseLeave += new System.EventHandler(this.paEject_MouseLeave);
+			this.laAdd.AutoSize = true;
+			this.laAdd.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F);
+			this.laAdd.Location = new System.Drawing.Point(4, 40);
+			this.laAdd.Name = "laAdd";
+			this.laAdd.Size = new System.Drawing.Size(65, 17);
+			this.laAdd.TabIndex = 1;
+			this.laAdd.Text = "Add CDA";
+			this.laAdd.Click += new System.EventHandler(this.paAdd_Click);
+			this.laAdd.MouseEnter += new System.EventHandler(this.paAdd_MouseEnter);
+			this.laAdd.MouseLeave += new System.EventHandler(this.paAdd_MouseLeave);
 			// 
-			// pbEject
+			// pbAdd
 			// 
-			this.pbEject.Image = FreeCDRipper.Properties.Resources.Add;
-			this.pbEject.Location = new System.Drawing.Point(21, 7);
-			this.pbEject.Name = "pbEject";
-			this.pbEject.Size = new System.Drawing.Size(32, 32);
-			this.pbEject.TabIndex = 0;
-			this.pbEject.TabStop = false;
-			this.pbEject.Click += new System.EventHandler(this.paEject_Click);
-			this.pbEject.MouseEnter += new System.EventHandler(this.paEject_MouseEnter);
-			this.pbEject.MouseLeave += new System.EventHandler(this.paEject_MouseLeave);
+			this.pbAdd.Image = FreeCDRipper.Properties.Resources.Add;
+			this.pbAdd.Location = new System.Drawing.Point(21, 7);
+			this.pbAdd.Name = "pbAdd";
+			this.pbAdd.Size = new System.Drawing.Size(32, 32);
+			this.pbAdd.TabIndex = 0;
+			this.pbAdd.TabStop = false;
+			this.pbAdd.Click += new System.EventHandler(this.paAdd_Click);
+			this.pbAdd.MouseEnter += new System.EventHandler(this.paAdd_MouseEnter);
+			this.pbAdd.MouseLeave += new System.EventHandler(this.paAdd_MouseLeave);
 			// 
 			// cmbGenre
 			// 
@@ -1296,12 +1296,12 @@ namespace FreeCDRipper {
 			((System.ComponentModel.ISupportInitialize)(this.pbStop)).EndInit();
 			this.paPlay.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pbPlay)).EndInit();
-			this.paLoad.ResumeLayout(false);
-			this.paLoad.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.pbLoad)).EndInit();
-			this.paEject.ResumeLayout(false);
-			this.paEject.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.pbEject)).EndInit();
+			this.paRemove.ResumeLayout(false);
+			this.paRemove.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pbRemove)).EndInit();
+			this.paAdd.ResumeLayout(false);
+			this.paAdd.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pbAdd)).EndInit();
 			this.groupBox3.ResumeLayout(false);
 			this.groupBox3.PerformLayout();
 			this.panel3.ResumeLayout(false);

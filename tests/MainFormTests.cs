@@ -20,7 +20,7 @@ namespace FreeCDRipper.Tests {
 
 		MainForm StartWithTracks(params string[] tracks) {
 			MainForm form = window.Start(window.Folder);
-			Window.Answer(() => Window.Click(form, "laEject"), "\"" + string.Join("\" \"", tracks).Replace("/", "") + "\"");
+			Window.Answer(() => Window.Click(form, "laAdd"), "\"" + string.Join("\" \"", tracks).Replace("/", "") + "\"");
 			return form;
 		}
 
@@ -62,9 +62,9 @@ namespace FreeCDRipper.Tests {
 			string track02 = window.Track("Track02.cda", 2000);
 			MainForm form = StartWithTracks("/Track01.cda", "/Track02.cda");
 			ListView rows = Rows(form);
-			Assert.Equal(new[] { "Select Track(s) to remove" }, Window.Answer(() => Window.Click(form, "laLoad")));
+			Assert.Equal(new[] { "Select Track(s) to remove" }, Window.Answer(() => Window.Click(form, "laRemove")));
 			rows.Items[0].Checked = true;
-			Window.Answer(() => Window.Click(form, "laLoad"));
+			Window.Answer(() => Window.Click(form, "laRemove"));
 			Assert.Equal(1, rows.Items.Count);
 			Assert.Equal("1", rows.Items[0].SubItems[0].Text);
 			Assert.Equal("0:02", rows.Items[0].SubItems[3].Text);
