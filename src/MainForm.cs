@@ -153,7 +153,6 @@ namespace FreeCDRipper {
 			cbChkAll.Checked = false;
 
 			if (ofd.ShowDialog() == DialogResult.OK) {
-				ListViewItem li = new ListViewItem();
 				if (m_Drive.Open(ofd.FileNames[0][0])) {
 					if (m_Drive.IsCDReady()) {
 						if (m_Drive.Refresh()) {
@@ -162,8 +161,7 @@ namespace FreeCDRipper {
 							foreach (System.IO.DriveInfo d in allDrives) {
 								if (d.Name[0] == ofd.FileNames[0][0]) {
 									foreach (string fn in ofd.FileNames) {
-										string temp = fn;
-										string name = temp.Split('.')[0];
+										string name = fn.Split('.')[0];
 										string[] name1 = name.Split('\\');
 										name = name1[name1.Length - 1];
 										FileInfo[] flist = d.RootDirectory.GetFiles();
